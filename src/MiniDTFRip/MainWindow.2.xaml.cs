@@ -59,89 +59,89 @@ public partial class MainWindow : Window
                 StringTable.GetString359(), StringTable.GetString360(), StringTable.GetString361(), StringTable.GetString362(), StringTable.GetString363(),
                 StringTable.GetString364(), StringTable.GetString365(), StringTable.GetString366(), StringTable.GetString367(), StringTable.GetString368(),
                 StringTable.GetString369(), StringTable.GetString370(), StringTable.GetString371(), StringTable.GetString372(), StringTable.GetString373(),
-                StringTable.GetString374(), StringTable.GetString375(), StringTable.GetString376(), StringTable.GetString377(), StringTable.GetString378(),
-                StringTable.GetString379(), StringTable.GetString380(), StringTable.GetString381(), StringTable.GetString382(), StringTable.GetString383(),
-                StringTable.GetString384(), StringTable.GetString385(), StringTable.GetString386(), StringTable.GetString387()
+                StringTable.GetString374(), StringTable.GetString375(), StringTable.StringAt376(), StringTable.StringAt377(), StringTable.StringAt378(),
+                StringTable.StringAt379(), StringTable.StringAt380(), StringTable.StringAt381(), StringTable.StringAt382(), StringTable.StringAt383(),
+                StringTable.StringAt384(), StringTable.StringAt385(), StringTable.StringAt386(), StringTable.StringAt387()
             }),
             [StringTable.GetString35()] = MakeLanguage(new[]
             {
-                StringTable.GetString388(), StringTable.GetString389(), StringTable.GetString390(), StringTable.GetString267(), StringTable.GetString268(),
-                StringTable.GetString391(), StringTable.GetString392(), StringTable.GetString393(), StringTable.GetString394(), StringTable.GetString395(),
-                StringTable.GetString396(), StringTable.GetString397(), StringTable.GetString398(), StringTable.GetString399(), StringTable.GetString400(),
-                StringTable.GetString401(), StringTable.GetString402(), StringTable.GetString403(), StringTable.GetString404(), StringTable.GetString405(),
-                StringTable.GetString406(), StringTable.GetString407(), StringTable.GetString408(), StringTable.GetString409(), StringTable.GetString410(),
-                StringTable.GetString411(), StringTable.GetString412(), StringTable.GetString413(), StringTable.GetString414(), StringTable.GetString415(),
-                StringTable.GetString416(), StringTable.GetString417(), StringTable.GetString418(), StringTable.GetString419(), StringTable.GetString420(),
-                StringTable.GetString421(), StringTable.GetString422(), StringTable.GetString423(), StringTable.GetString424(), StringTable.GetString425(),
-                StringTable.GetString426(), StringTable.GetString427(), StringTable.GetString428(), StringTable.GetString429(), StringTable.GetString430(),
-                StringTable.GetString431(), StringTable.GetString432(), StringTable.GetString433(), StringTable.GetString434(), StringTable.GetString435(),
-                StringTable.GetString436(), StringTable.GetString437(), StringTable.GetString438(), StringTable.GetString439(), StringTable.GetString440(),
-                StringTable.GetString441(), StringTable.GetString442(), StringTable.GetString443(), StringTable.GetString444(), StringTable.GetString445(),
-                StringTable.GetString446(), StringTable.GetString447(), StringTable.GetString448()
+                StringTable.StringAt388(), StringTable.StringAt389(), StringTable.StringAt390(), StringTable.GetString267(), StringTable.GetString268(),
+                StringTable.StringAt391(), StringTable.StringAt392(), StringTable.StringAt393(), StringTable.StringAt394(), StringTable.StringAt395(),
+                StringTable.StringAt396(), StringTable.StringAt397(), StringTable.StringAt398(), StringTable.StringAt399(), StringTable.StringAt400(),
+                StringTable.StringAt401(), StringTable.StringAt402(), StringTable.StringAt403(), StringTable.StringAt404(), StringTable.StringAt405(),
+                StringTable.StringAt406(), StringTable.StringAt407(), StringTable.StringAt408(), StringTable.StringAt409(), StringTable.StringAt410(),
+                StringTable.StringAt411(), StringTable.StringAt412(), StringTable.StringAt413(), StringTable.StringAt414(), StringTable.StringAt415(),
+                StringTable.StringAt416(), StringTable.StringAt417(), StringTable.StringAt418(), StringTable.StringAt419(), StringTable.StringAt420(),
+                StringTable.StringAt421(), StringTable.StringAt422(), StringTable.StringAt423(), StringTable.StringAt424(), StringTable.StringAt425(),
+                StringTable.StringAt426(), StringTable.StringAt427(), StringTable.StringAt428(), StringTable.StringAt429(), StringTable.StringAt430(),
+                StringTable.StringAt431(), StringTable.StringAt432(), StringTable.StringAt433(), StringTable.StringAt434(), StringTable.StringAt435(),
+                StringTable.StringAt436(), StringTable.StringAt437(), StringTable.StringAt438(), StringTable.StringAt439(), StringTable.StringAt440(),
+                StringTable.StringAt441(), StringTable.StringAt442(), StringTable.StringAt443(), StringTable.StringAt444(), StringTable.StringAt445(),
+                StringTable.StringAt446(), StringTable.StringAt447(), StringTable.StringAt448()
             }),
             [StringTable.GetString44()] = MakeLanguage(new[]
             {
-                StringTable.GetString449(), StringTable.GetString450(), StringTable.GetString451(), StringTable.GetString452(), StringTable.GetString453(),
-                StringTable.GetString454(), StringTable.GetString455(), StringTable.GetString456(), StringTable.GetString457(), StringTable.GetString458(),
-                StringTable.GetString459(), StringTable.GetString460(), StringTable.GetString461(), StringTable.GetString462(), StringTable.GetString463(),
-                StringTable.GetString464(), StringTable.GetString465(), StringTable.GetString466(), StringTable.GetString467(), StringTable.GetString468(),
-                StringTable.GetString469(), StringTable.GetString470(), StringTable.GetString471(), StringTable.GetString472(), StringTable.GetString473(),
-                StringTable.GetString474(), StringTable.GetString475(), StringTable.GetString476(), StringTable.GetString477(), StringTable.GetString478(),
-                StringTable.GetString449(), StringTable.GetString479(), StringTable.GetString480(), StringTable.GetString481(), StringTable.GetString482(),
-                StringTable.GetString483(), StringTable.GetString484(), StringTable.GetString485(), StringTable.GetString486(), StringTable.GetString487(),
-                StringTable.GetString488(), StringTable.GetString489(), StringTable.GetString490(), StringTable.GetString491(), StringTable.GetString492(),
-                StringTable.GetString493(), StringTable.GetString494(), StringTable.GetString495(), StringTable.GetString496(), StringTable.GetString497(),
-                StringTable.GetString498(), StringTable.GetString499(), StringTable.GetString500(), StringTable.GetString501(), StringTable.GetString502(),
-                StringTable.GetString503(), StringTable.GetString504(), StringTable.GetString505(), StringTable.GetString506(), StringTable.GetString507(),
-                StringTable.GetString508(), StringTable.GetString509(), StringTable.GetString510(), StringTable.GetString511()
+                StringTable.StringAt449(), StringTable.StringAt450(), StringTable.StringAt451(), StringTable.StringAt452(), StringTable.StringAt453(),
+                StringTable.StringAt454(), StringTable.StringAt455(), StringTable.StringAt456(), StringTable.StringAt457(), StringTable.StringAt458(),
+                StringTable.StringAt459(), StringTable.StringAt460(), StringTable.StringAt461(), StringTable.StringAt462(), StringTable.StringAt463(),
+                StringTable.StringAt464(), StringTable.StringAt465(), StringTable.StringAt466(), StringTable.StringAt467(), StringTable.StringAt468(),
+                StringTable.StringAt469(), StringTable.StringAt470(), StringTable.StringAt471(), StringTable.StringAt472(), StringTable.StringAt473(),
+                StringTable.StringAt474(), StringTable.StringAt475(), StringTable.StringAt476(), StringTable.StringAt477(), StringTable.StringAt478(),
+                StringTable.StringAt449(), StringTable.StringAt479(), StringTable.StringAt480(), StringTable.StringAt481(), StringTable.StringAt482(),
+                StringTable.StringAt483(), StringTable.StringAt484(), StringTable.StringAt485(), StringTable.StringAt486(), StringTable.StringAt487(),
+                StringTable.StringAt488(), StringTable.StringAt489(), StringTable.StringAt490(), StringTable.StringAt491(), StringTable.StringAt492(),
+                StringTable.StringAt493(), StringTable.StringAt494(), StringTable.StringAt495(), StringTable.StringAt496(), StringTable.StringAt497(),
+                StringTable.StringAt498(), StringTable.StringAt499(), StringTable.StringAt500(), StringTable.StringAt501(), StringTable.StringAt502(),
+                StringTable.StringAt503(), StringTable.StringAt504(), StringTable.StringAt505(), StringTable.StringAt506(), StringTable.StringAt507(),
+                StringTable.StringAt508(), StringTable.StringAt509(), StringTable.StringAt510(), StringTable.StringAt511()
             }),
             [StringTable.GetString54()] = MakeLanguage(new[]
             {
-                StringTable.GetString512(), StringTable.GetString513(), StringTable.GetString514(), StringTable.GetString515(), StringTable.GetString268(),
-                StringTable.GetString516(), StringTable.GetString517(), StringTable.GetString518(), StringTable.GetString519(), StringTable.GetString520(),
-                StringTable.GetString521(), StringTable.GetString522(), StringTable.GetString523(), StringTable.GetString524(), StringTable.GetString525(),
-                StringTable.GetString526(), StringTable.GetString527(), StringTable.GetString528(), StringTable.GetString529(), StringTable.GetString530(),
-                StringTable.GetString531(), StringTable.GetString532(), StringTable.GetString533(), StringTable.GetString534(), StringTable.GetString535(),
-                StringTable.GetString536(), StringTable.GetString537(), StringTable.GetString291(), StringTable.GetString538(), StringTable.GetString539(),
-                StringTable.GetString540(), StringTable.GetString541(), StringTable.GetString542(), StringTable.GetString543(), StringTable.GetString544(),
-                StringTable.GetString545(), StringTable.GetString546(), StringTable.GetString547(), StringTable.GetString548(), StringTable.GetString549(),
-                StringTable.GetString550(), StringTable.GetString551(), StringTable.GetString552(), StringTable.GetString553(), StringTable.GetString554(),
-                StringTable.GetString555(), StringTable.GetString556(), StringTable.GetString557(), StringTable.GetString558(), StringTable.GetString559(),
-                StringTable.GetString560(), StringTable.GetString561(), StringTable.GetString562(), StringTable.GetString563(), StringTable.GetString564(),
-                StringTable.GetString565(), StringTable.GetString566(), StringTable.GetString567(), StringTable.GetString568(), StringTable.GetString569(),
-                StringTable.GetString570(), StringTable.GetString571(), StringTable.GetString572()
+                StringTable.StringAt512(), StringTable.StringAt513(), StringTable.StringAt514(), StringTable.StringAt515(), StringTable.GetString268(),
+                StringTable.StringAt516(), StringTable.StringAt517(), StringTable.StringAt518(), StringTable.StringAt519(), StringTable.StringAt520(),
+                StringTable.StringAt521(), StringTable.StringAt522(), StringTable.StringAt523(), StringTable.StringAt524(), StringTable.StringAt525(),
+                StringTable.StringAt526(), StringTable.StringAt527(), StringTable.StringAt528(), StringTable.StringAt529(), StringTable.StringAt530(),
+                StringTable.StringAt531(), StringTable.StringAt532(), StringTable.StringAt533(), StringTable.StringAt534(), StringTable.StringAt535(),
+                StringTable.StringAt536(), StringTable.StringAt537(), StringTable.GetString291(), StringTable.StringAt538(), StringTable.StringAt539(),
+                StringTable.StringAt540(), StringTable.StringAt541(), StringTable.StringAt542(), StringTable.StringAt543(), StringTable.StringAt544(),
+                StringTable.StringAt545(), StringTable.StringAt546(), StringTable.StringAt547(), StringTable.StringAt548(), StringTable.StringAt549(),
+                StringTable.StringAt550(), StringTable.StringAt551(), StringTable.StringAt552(), StringTable.StringAt553(), StringTable.StringAt554(),
+                StringTable.StringAt555(), StringTable.StringAt556(), StringTable.StringAt557(), StringTable.StringAt558(), StringTable.StringAt559(),
+                StringTable.StringAt560(), StringTable.StringAt561(), StringTable.StringAt562(), StringTable.StringAt563(), StringTable.StringAt564(),
+                StringTable.StringAt565(), StringTable.StringAt566(), StringTable.StringAt567(), StringTable.StringAt568(), StringTable.StringAt569(),
+                StringTable.StringAt570(), StringTable.StringAt571(), StringTable.StringAt572()
             }),
             [StringTable.GetString63()] = MakeLanguage(new[]
             {
-                StringTable.GetString573(), StringTable.GetString574(), StringTable.GetString575(), StringTable.GetString576(), StringTable.GetString268(),
-                StringTable.GetString577(), StringTable.GetString578(), StringTable.GetString579(), StringTable.GetString580(), StringTable.GetString581(),
-                StringTable.GetString582(), StringTable.GetString583(), StringTable.GetString584(), StringTable.GetString585(), StringTable.GetString586(),
-                StringTable.GetString587(), StringTable.GetString588(), StringTable.GetString589(), StringTable.GetString590(), StringTable.GetString591(),
-                StringTable.GetString592(), StringTable.GetString593(), StringTable.GetString594(), StringTable.GetString595(), StringTable.GetString596(),
-                StringTable.GetString597(), StringTable.GetString598(), StringTable.GetString291(), StringTable.GetString599(), StringTable.GetString600(),
-                StringTable.GetString601(), StringTable.GetString602(), StringTable.GetString603(), StringTable.GetString604(), StringTable.GetString605(),
-                StringTable.GetString606(), StringTable.GetString607(), StringTable.GetString608(), StringTable.GetString609(), StringTable.GetString610(),
-                StringTable.GetString611(), StringTable.GetString612(), StringTable.GetString613(), StringTable.GetString614(), StringTable.GetString615(),
-                StringTable.GetString616(), StringTable.GetString617(), StringTable.GetString618(), StringTable.GetString619(), StringTable.GetString620(),
-                StringTable.GetString621(), StringTable.GetString622(), StringTable.GetString623(), StringTable.GetString624(), StringTable.GetString625(),
-                StringTable.GetString626(), StringTable.GetString627(), StringTable.GetString628(), StringTable.GetString629(), StringTable.GetString630(),
-                StringTable.GetString631(), StringTable.GetString632(), StringTable.GetString633()
+                StringTable.StringAt573(), StringTable.StringAt574(), StringTable.StringAt575(), StringTable.StringAt576(), StringTable.GetString268(),
+                StringTable.StringAt577(), StringTable.StringAt578(), StringTable.StringAt579(), StringTable.StringAt580(), StringTable.StringAt581(),
+                StringTable.StringAt582(), StringTable.StringAt583(), StringTable.StringAt584(), StringTable.StringAt585(), StringTable.StringAt586(),
+                StringTable.StringAt587(), StringTable.StringAt588(), StringTable.StringAt589(), StringTable.StringAt590(), StringTable.StringAt591(),
+                StringTable.StringAt592(), StringTable.StringAt593(), StringTable.StringAt594(), StringTable.StringAt595(), StringTable.StringAt596(),
+                StringTable.StringAt597(), StringTable.StringAt598(), StringTable.GetString291(), StringTable.StringAt599(), StringTable.StringAt600(),
+                StringTable.StringAt601(), StringTable.StringAt602(), StringTable.StringAt603(), StringTable.StringAt604(), StringTable.StringAt605(),
+                StringTable.StringAt606(), StringTable.StringAt607(), StringTable.StringAt608(), StringTable.StringAt609(), StringTable.StringAt610(),
+                StringTable.StringAt611(), StringTable.StringAt612(), StringTable.StringAt613(), StringTable.StringAt614(), StringTable.StringAt615(),
+                StringTable.StringAt616(), StringTable.StringAt617(), StringTable.StringAt618(), StringTable.StringAt619(), StringTable.StringAt620(),
+                StringTable.StringAt621(), StringTable.StringAt622(), StringTable.StringAt623(), StringTable.StringAt624(), StringTable.StringAt625(),
+                StringTable.StringAt626(), StringTable.StringAt627(), StringTable.StringAt628(), StringTable.StringAt629(), StringTable.StringAt630(),
+                StringTable.StringAt631(), StringTable.StringAt632(), StringTable.StringAt633()
             }),
             [StringTable.GetString72()] = MakeLanguage(new[]
             {
-                StringTable.GetString264(), StringTable.GetString634(), StringTable.GetString635(), StringTable.GetString267(), StringTable.GetString268(),
-                StringTable.GetString636(), StringTable.GetString637(), StringTable.GetString638(), StringTable.GetString639(), StringTable.GetString640(),
-                StringTable.GetString641(), StringTable.GetString642(), StringTable.GetString643(), StringTable.GetString644(), StringTable.GetString645(),
-                StringTable.GetString646(), StringTable.GetString647(), StringTable.GetString648(), StringTable.GetString649(), StringTable.GetString650(),
-                StringTable.GetString651(), StringTable.GetString652(), StringTable.GetString653(), StringTable.GetString654(), StringTable.GetString655(),
-                StringTable.GetString656(), StringTable.GetString657(), StringTable.GetString291(), StringTable.GetString658(), StringTable.GetString659(),
-                StringTable.GetString660(), StringTable.GetString661(), StringTable.GetString662(), StringTable.GetString663(), StringTable.GetString664(),
-                StringTable.GetString665(), StringTable.GetString666(), StringTable.GetString667(), StringTable.GetString668(), StringTable.GetString669(),
-                StringTable.GetString670(), StringTable.GetString671(), StringTable.GetString672(), StringTable.GetString673(), StringTable.GetString674(),
-                StringTable.GetString675(), StringTable.GetString676(), StringTable.GetString677(), StringTable.GetString678(), StringTable.GetString679(),
-                StringTable.GetString680(), StringTable.GetString681(), StringTable.GetString682(), StringTable.GetString683(), StringTable.GetString684(),
-                StringTable.GetString685(), StringTable.GetString686(), StringTable.GetString687(), StringTable.GetString688(), StringTable.GetString689(),
-                StringTable.GetString690(), StringTable.GetString691(), StringTable.GetString692()
+                StringTable.GetString264(), StringTable.StringAt634(), StringTable.StringAt635(), StringTable.GetString267(), StringTable.GetString268(),
+                StringTable.StringAt636(), StringTable.StringAt637(), StringTable.StringAt638(), StringTable.StringAt639(), StringTable.StringAt640(),
+                StringTable.StringAt641(), StringTable.StringAt642(), StringTable.StringAt643(), StringTable.StringAt644(), StringTable.StringAt645(),
+                StringTable.StringAt646(), StringTable.StringAt647(), StringTable.StringAt648(), StringTable.StringAt649(), StringTable.StringAt650(),
+                StringTable.StringAt651(), StringTable.StringAt652(), StringTable.StringAt653(), StringTable.StringAt654(), StringTable.StringAt655(),
+                StringTable.StringAt656(), StringTable.StringAt657(), StringTable.GetString291(), StringTable.StringAt658(), StringTable.StringAt659(),
+                StringTable.StringAt660(), StringTable.StringAt661(), StringTable.StringAt662(), StringTable.StringAt663(), StringTable.StringAt664(),
+                StringTable.StringAt665(), StringTable.StringAt666(), StringTable.StringAt667(), StringTable.StringAt668(), StringTable.StringAt669(),
+                StringTable.StringAt670(), StringTable.StringAt671(), StringTable.StringAt672(), StringTable.StringAt673(), StringTable.StringAt674(),
+                StringTable.StringAt675(), StringTable.StringAt676(), StringTable.StringAt677(), StringTable.StringAt678(), StringTable.StringAt679(),
+                StringTable.StringAt680(), StringTable.StringAt681(), StringTable.StringAt682(), StringTable.StringAt683(), StringTable.StringAt684(),
+                StringTable.StringAt685(), StringTable.StringAt686(), StringTable.StringAt687(), StringTable.StringAt688(), StringTable.StringAt689(),
+                StringTable.StringAt690(), StringTable.StringAt691(), StringTable.StringAt692()
             })
         };
 
@@ -153,36 +153,36 @@ public partial class MainWindow : Window
         {
             [StringTable.GetString13()] = new[]
             {
-                StringTable.GetString693(), StringTable.GetString694(), StringTable.GetString695(), StringTable.GetString696(), StringTable.GetString697(),
-                StringTable.GetString698(), StringTable.GetString699(), StringTable.GetString700(), StringTable.GetString701(), StringTable.GetString702(),
-                StringTable.GetString214(), StringTable.GetString703(), StringTable.GetString704(), StringTable.GetString705(), StringTable.GetString706(),
-                StringTable.GetString707(), StringTable.GetString708()
+                StringTable.StringAt693(), StringTable.StringAt694(), StringTable.StringAt695(), StringTable.StringAt696(), StringTable.StringAt697(),
+                StringTable.StringAt698(), StringTable.StringAt699(), StringTable.StringAt700(), StringTable.StringAt701(), StringTable.StringAt702(),
+                StringTable.GetString214(), StringTable.StringAt703(), StringTable.StringAt704(), StringTable.StringAt705(), StringTable.StringAt706(),
+                StringTable.StringAt707(), StringTable.StringAt708()
             },
             [StringTable.GetString18()] = new[]
             {
-                StringTable.GetString693(), StringTable.GetString694(), StringTable.GetString695(), StringTable.GetString696(), StringTable.GetString697(),
-                StringTable.GetString698(), StringTable.GetString699(), StringTable.GetString700(), StringTable.GetString701(), StringTable.GetString702(),
-                StringTable.GetString214(), StringTable.GetString703(), StringTable.GetString704(), StringTable.GetString705(), StringTable.GetString706(),
-                StringTable.GetString707(), StringTable.GetString708()
+                StringTable.StringAt693(), StringTable.StringAt694(), StringTable.StringAt695(), StringTable.StringAt696(), StringTable.StringAt697(),
+                StringTable.StringAt698(), StringTable.StringAt699(), StringTable.StringAt700(), StringTable.StringAt701(), StringTable.StringAt702(),
+                StringTable.GetString214(), StringTable.StringAt703(), StringTable.StringAt704(), StringTable.StringAt705(), StringTable.StringAt706(),
+                StringTable.StringAt707(), StringTable.StringAt708()
             },
             [StringTable.GetString19()] = new[]
             {
-                StringTable.GetString709(), StringTable.GetString710(), StringTable.GetString711(), StringTable.GetString712(), StringTable.GetString713(),
-                StringTable.GetString714(), StringTable.GetString715(), StringTable.GetString716(), StringTable.GetString717(), StringTable.GetString718(),
-                StringTable.GetString719(), StringTable.GetString720(), StringTable.GetString721(), StringTable.GetString722(), StringTable.GetString723(),
-                StringTable.GetString724(), StringTable.GetString725()
+                StringTable.StringAt709(), StringTable.StringAt710(), StringTable.StringAt711(), StringTable.StringAt712(), StringTable.StringAt713(),
+                StringTable.StringAt714(), StringTable.StringAt715(), StringTable.StringAt716(), StringTable.StringAt717(), StringTable.StringAt718(),
+                StringTable.StringAt719(), StringTable.StringAt720(), StringTable.StringAt721(), StringTable.StringAt722(), StringTable.StringAt723(),
+                StringTable.StringAt724(), StringTable.StringAt725()
             },
             [StringTable.GetString27()] = new[]
             {
-                StringTable.GetString726(), StringTable.GetString727(), StringTable.GetString728(), StringTable.GetString729(), StringTable.GetString730(),
-                StringTable.GetString731(), StringTable.GetString732(), StringTable.GetString733(), StringTable.GetString734(), StringTable.GetString735(),
-                StringTable.GetString736(), StringTable.GetString737(), StringTable.GetString738(), StringTable.GetString739(), StringTable.GetString740(),
-                StringTable.GetString741(), StringTable.GetString742()
+                StringTable.StringAt726(), StringTable.StringAt727(), StringTable.StringAt728(), StringTable.StringAt729(), StringTable.StringAt730(),
+                StringTable.StringAt731(), StringTable.StringAt732(), StringTable.StringAt733(), StringTable.StringAt734(), StringTable.StringAt735(),
+                StringTable.StringAt736(), StringTable.StringAt737(), StringTable.StringAt738(), StringTable.StringAt739(), StringTable.StringAt740(),
+                StringTable.StringAt741(), StringTable.StringAt742()
             },
             [StringTable.GetString35()] = new[]
             {
-                StringTable.GetString743(), StringTable.GetString744(), StringTable.GetString745(), StringTable.GetString746(), StringTable.GetString747(),
-                StringTable.GetString748(), StringTable.GetString749(), StringTable.LookupString750(), StringTable.GetString701(), StringTable.LookupString751(),
+                StringTable.StringAt743(), StringTable.StringAt744(), StringTable.StringAt745(), StringTable.StringAt746(), StringTable.StringAt747(),
+                StringTable.StringAt748(), StringTable.StringAt749(), StringTable.LookupString750(), StringTable.StringAt701(), StringTable.LookupString751(),
                 StringTable.LookupString752(), StringTable.LookupString753(), StringTable.LookupString754(), StringTable.LookupString755(), StringTable.LookupString756(),
                 StringTable.LookupString757(), StringTable.LookupString758()
             },
@@ -196,14 +196,14 @@ public partial class MainWindow : Window
             [StringTable.GetString54()] = new[]
             {
                 StringTable.LookupString775(), StringTable.LookupString776(), StringTable.LookupString777(), StringTable.LookupString778(), StringTable.LookupString779(),
-                StringTable.LookupString780(), StringTable.LookupString781(), StringTable.LookupString782(), StringTable.GetString701(), StringTable.LookupString783(),
+                StringTable.LookupString780(), StringTable.LookupString781(), StringTable.LookupString782(), StringTable.StringAt701(), StringTable.LookupString783(),
                 StringTable.LookupString784(), StringTable.LookupString785(), StringTable.LookupString786(), StringTable.LookupString787(), StringTable.LookupString788(),
                 StringTable.LookupString789(), StringTable.LookupString790()
             },
             [StringTable.GetString63()] = new[]
             {
                 StringTable.LookupString791(), StringTable.LookupString792(), StringTable.LookupString793(), StringTable.LookupString793(), StringTable.LookupString794(),
-                StringTable.LookupString795(), StringTable.LookupString796(), StringTable.LookupString797(), StringTable.GetString701(), StringTable.LookupString798(),
+                StringTable.LookupString795(), StringTable.LookupString796(), StringTable.LookupString797(), StringTable.StringAt701(), StringTable.LookupString798(),
                 StringTable.LookupString799(), StringTable.LookupString800(), StringTable.LookupString801(), StringTable.LookupString802(), StringTable.LookupString803(),
                 StringTable.LookupString804(), StringTable.LookupString805()
             },

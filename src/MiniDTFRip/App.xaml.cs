@@ -1,0 +1,7 @@
+using System.Windows;
+
+namespace MiniDTFRip;
+
+public partial class App : Application
+{
+}

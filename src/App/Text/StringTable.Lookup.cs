@@ -3,13 +3,15 @@ namespace App.Text
     internal partial class StringTable
     {
         /// <summary>
-        /// Gives the table its blank block: the packed text is not part of this source, so every
-        /// entry reads as an empty string. Cache holds one slot per index up to 978, the highest
-        /// one called, and EncodedBytes reaches 14757, the end of slot 749.
+        /// Gives the table its blank block: the packed text is not part of this source. Cache holds
+        /// one slot per index up to 978, the highest one called, and EncodedBytes reaches 14757,
+        /// the end of slot 749. Every slot starts as an empty string, so every entry reads as ""
+        /// and the zero bytes of the block are never decoded into runs of U+0000.
         /// </summary>
         static StringTable()
         {
             Cache = new string[979];
+            System.Array.Fill(Cache, string.Empty);
             EncodedBytes = new byte[14757];
         }
 

@@ -56,7 +56,9 @@ public partial class MainWindow : Window
         _colorLayer = image;
         _currentJobName = job.Name;
         _currentHistoryJobFolder = job.Folder;
-        PreviewImage.Source = image;
+        // A mirrored job is shown mirrored, as the Mirror button leaves the preview.
+        BitmapSource shown = job.Mirror ? _imageMirror.Mirror(image) : image;
+        PreviewImage.Source = shown;
         EmptyPreviewText.Visibility = Visibility.Collapsed;
         _whiteEngine.Density = Math.Clamp((int)Math.Round(WhiteDensitySlider.Value), 0, 100);
         _whiteLayer = _whiteEngine.Process(image);
@@ -75,7 +77,7 @@ public partial class MainWindow : Window
         double scale = job.PixelsPerCm > 0 ? _previewPixelsPerCm / job.PixelsPerCm : 1d;
         foreach (PreviewArtworkSnapshot artwork in job.Artworks.OrderBy(artwork => artwork.IsActive))
         {
-            ApplyPreviewState(new PreviewEditState(image, artwork.Left * scale, artwork.Top * scale,
+            ApplyPreviewState(new PreviewEditState(shown, artwork.Left * scale, artwork.Top * scale,
                 artwork.Width * scale, artwork.Height * scale, artwork.RotationDegrees));
             if (!artwork.IsActive)
             {
@@ -114,6 +116,7 @@ public partial class MainWindow : Window
             PrinterChannelProfile profile = _channelProfile;
             UpdateProgress(20, ref context);
 
+            _whiteEngine.Density = Math.Clamp((int)Math.Round(WhiteDensitySlider.Value), 0, 100);
             BitmapSource white = await Task.Run(() => _whiteEngine.Process(artwork));
             UpdateProgress(40, ref context);
             BitmapSource[] channels = await Task.Run(() => _channelMapper.MapChannels(artwork, white, profile, iccProfilePath));
@@ -131,7 +134,7 @@ public partial class MainWindow : Window
                 placement.ArtworkY,
                 placement.MediaWidth,
                 placement.MediaHeight,
-                Channels = Enumerable.Range(0, 6).Select(GetChannelName).ToArray(),
+                Channels = new[] { profile.Channel1, profile.Channel2, profile.Channel3, profile.Channel4, profile.Channel5, profile.Channel6 },
                 PrintDirection = (PrintDirectionComboBox.SelectedItem as ComboBoxItem)?.Tag?.ToString(),
                 Printer = PrinterComboBox.SelectedItem?.ToString(),
                 IccProfile = IOPath.GetFileName(iccProfilePath)

@@ -263,12 +263,9 @@ public partial class MainWindow : Window {
             context.Pop();
         }
 
-        // A DPI of 1 or less is replaced with 96, so a bitmap without a usable DPI still renders
-        // at its pixel size.
-        RenderTargetBitmap output = new(outputWidth, outputHeight,
-            source.DpiX > 1 ? source.DpiX : 96,
-            source.DpiY > 1 ? source.DpiY : 96,
-            PixelFormats.Pbgra32);
+        // The image is drawn at its pixel size, and at 96 dpi one drawing unit is one bitmap pixel,
+        // whatever the source's own dpi.
+        RenderTargetBitmap output = new(outputWidth, outputHeight, 96, 96, PixelFormats.Pbgra32);
         output.Render(visual);
         output.Freeze();
         return output;

@@ -198,13 +198,13 @@ public partial class MainWindow : Window
             context.DrawImage(source, new Rect(0, 0, targetWidth, targetHeight));
         }
 
-        // The 720 dpi set here matches the 283.46 px/cm factor used for placement, so one bitmap
-        // pixel equals one print pixel.
+        // At 96 dpi one drawing unit is one bitmap pixel, so the target size drawn above fills the
+        // bitmap; the 720 dpi print resolution is already in the 283.46 px/cm of the placement.
         RenderTargetBitmap rendered = new RenderTargetBitmap(
             targetWidth,
             targetHeight,
-            720,
-            720,
+            96,
+            96,
             PixelFormats.Pbgra32);
 
         rendered.Render(visual);
@@ -385,11 +385,12 @@ public partial class MainWindow : Window
             context.Pop();
         }
 
+        // At 96 dpi one drawing unit is one bitmap pixel, as the scale above is in print pixels.
         RenderTargetBitmap rendered = new RenderTargetBitmap(
             artworkWidth,
             artworkHeight,
-            720,
-            720,
+            96,
+            96,
             PixelFormats.Pbgra32);
 
         rendered.Render(visual);

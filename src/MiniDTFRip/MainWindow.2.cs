@@ -162,9 +162,14 @@ public partial class MainWindow
         {
             var child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i);
 
-            // StatusText is left out because handlers overwrite it directly with their own
-            // messages.
-            if (child is TextBlock text && !ReferenceEquals(child, StatusText))
+            // StatusText and the readouts are left out because handlers overwrite them directly
+            // with their own values. A TextBlock made by a template is left out too: a local Text
+            // would cut it from its binding, so its text is translated where it comes from.
+            if (child is TextBlock text && text.TemplatedParent is null && !new DependencyObject[]
+                {
+                    StatusText, FileNameText, OriginalResolutionText, PreviewModeText, PreviewWidthText,
+                    PreviewHeightText, InkCText, InkYText, InkMText, InkKText
+                }.Contains(child))
             {
                 TranslateTextProperty(child, text.Text, value => text.Text = value);
             }

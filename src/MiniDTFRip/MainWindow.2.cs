@@ -664,7 +664,17 @@ public partial class MainWindow
             return;
         }
 
-        var channels = _channelMapper.MapChannels(_colorLayer, _whiteLayer, _channelProfile, GetSelectedIccProfilePath());
+        BitmapSource[] channels;
+        try
+        {
+            channels = _channelMapper.MapChannels(_colorLayer, _whiteLayer, _channelProfile, GetSelectedIccProfilePath());
+        }
+        catch (Exception ex)
+        {
+            MessageBox.Show(ex.Message, "Mini DTF RIP", MessageBoxButton.OK, MessageBoxImage.Warning);
+            return;
+        }
+
         var preview = channels[index];
 
         if (preview is null)

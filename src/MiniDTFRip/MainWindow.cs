@@ -325,8 +325,8 @@ public partial class MainWindow : Window
     private void RollLengthTextBox_LostFocus(object sender, RoutedEventArgs e)
     {
         string? format = (MediaFormatComboBox?.SelectedItem as ComboBoxItem)?.Tag?.ToString();
-        // Only one roll format reads the typed length, so other formats ignore edits to the box.
-        if (format != StringTable.GetString114()) return;
+        // Only the two roll formats read the typed length, so other formats ignore edits to the box.
+        if (format != StringTable.GetString128() && format != StringTable.GetString114()) return;
 
         try
         {

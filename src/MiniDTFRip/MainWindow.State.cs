@@ -114,11 +114,6 @@ public partial class MainWindow : Window
         public PrintJob? progressJob;
     }
 
-    private sealed partial record PreviewArtworkItem
-    {
-        public double RotationDegrees { get => rotationDegrees; init => rotationDegrees = value; }
-    }
-
     private void MediaFormatComboBox_SelectionChanged(object sender, SelectionChangedEventArgs e)
     {
         // Selection events fire while the XAML is still loading; the window applies the format

@@ -335,29 +335,11 @@ public partial class MainWindow : Window
 
     /// <summary>
     /// This holds one preview edit. Being a record, two states compare equal only when the source
-    /// and all five numbers match. The backing fields make the init accessors the only way to set a
-    /// value after construction.
+    /// and all five numbers match. Its init-only properties can be set only during construction or
+    /// a with-expression, so after that the state cannot change, and a held state stays valid as an
+    /// undo point.
     /// </summary>
-    private sealed record PreviewEditState(BitmapSource Source, double Left, double Top, double Width, double Height, double Rotation)
-    {
-        private readonly BitmapSource source = Source;
-        private readonly double left = Left;
-        private readonly double top = Top;
-        private readonly double width = Width;
-        private readonly double height = Height;
-        private readonly double rotation = Rotation;
-
-        /// <summary>
-        /// These init accessors run only during object initialisation or a with-expression. After
-        /// that the state cannot change, so a held state stays valid as an undo point.
-        /// </summary>
-        public BitmapSource Source { get => source; init => source = value; }
-        public double Left { get => left; init => left = value; }
-        public double Top { get => top; init => top = value; }
-        public double Width { get => width; init => width = value; }
-        public double Height { get => height; init => height = value; }
-        public double Rotation { get => rotation; init => rotation = value; }
-    }
+    private sealed record PreviewEditState(BitmapSource Source, double Left, double Top, double Width, double Height, double Rotation);
 
     /// <summary>
     /// This pairs a printer key with the name shown to the user and the profile file name. Record
@@ -366,14 +348,6 @@ public partial class MainWindow : Window
     /// </summary>
     private sealed record IccProfileOption(string PrinterKey, string DisplayName, string FileName)
     {
-        private readonly string printerKey = PrinterKey;
-        private readonly string displayName = DisplayName;
-        private readonly string fileName = FileName;
-
-        public string PrinterKey { get => printerKey; init => printerKey = value; }
-        public string DisplayName { get => displayName; init => displayName = value; }
-        public string FileName { get => fileName; init => fileName = value; }
-
         /// <summary>
         /// Lists and combo boxes that show the object directly display only DisplayName. Two
         /// options with the same display name look identical in the list even though their files
@@ -397,35 +371,10 @@ public partial class MainWindow : Window
         public double Black { get; set; } = 50d;
     }
 
-    private sealed partial record PreviewArtworkItem
-    {
-        private readonly double left;
-        private readonly double top;
-        private readonly double width;
-        private readonly double height;
-        private readonly double rotationDegrees;
-
-        /// <summary>
-        /// The parameter names match the property names, so named arguments read the same as the
-        /// properties. Each value goes straight into the readonly field with no validation, so a
-        /// zero or negative width or height is stored as given.
-        /// </summary>
-        public PreviewArtworkItem(double Left, double Top, double Width, double Height, double RotationDegrees)
-        {
-            left = Left;
-            top = Top;
-            width = Width;
-            height = Height;
-            rotationDegrees = RotationDegrees;
-        }
-
-        /// <summary>
-        /// After construction only a with-expression can change these values. That produces a new
-        /// item and leaves the original, and any snapshot taken from it, untouched.
-        /// </summary>
-        public double Left { get => left; init => left = value; }
-        public double Top { get => top; init => top = value; }
-        public double Width { get => width; init => width = value; }
-        public double Height { get => height; init => height = value; }
-    }
+    /// <summary>
+    /// Each value is stored as given, with no validation, so a zero or negative width or height is
+    /// kept. After construction only a with-expression can change these values. That produces a
+    /// new item and leaves the original, and any snapshot taken from it, untouched.
+    /// </summary>
+    private sealed record PreviewArtworkItem(double Left, double Top, double Width, double Height, double RotationDegrees);
 }

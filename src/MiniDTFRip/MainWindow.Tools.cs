@@ -118,7 +118,7 @@ public partial class MainWindow
         TranslateComboBoxItems(PrintDirectionComboBox);
     }
 
-    private void TranslateComboBoxItems(System.Windows.Controls.ComboBox comboBox)
+    private void TranslateComboBoxItems(ComboBox comboBox)
     {
         foreach (var item in comboBox.Items)
         {
@@ -157,10 +157,10 @@ public partial class MainWindow
 
         // Only elements currently in the visual tree are reached; content that has not been
         // realised yet keeps its untranslated text.
-        var count = System.Windows.Media.VisualTreeHelper.GetChildrenCount(parent);
+        var count = VisualTreeHelper.GetChildrenCount(parent);
         for (var i = 0; i < count; i++)
         {
-            var child = System.Windows.Media.VisualTreeHelper.GetChild(parent, i);
+            var child = VisualTreeHelper.GetChild(parent, i);
 
             // StatusText and the readouts are left out because handlers overwrite them directly
             // with their own values. A TextBlock made by a template is left out too: a local Text
@@ -405,8 +405,7 @@ public partial class MainWindow
 
         // The white layer is built from whatever the preview currently shows, which may be a
         // mirrored image. The preview is then reset to the original colour image.
-        var white = _whiteEngine.Process(current);
-        _whiteLayer = white;
+        _whiteLayer = _whiteEngine.Process(current);
 
         if (_originalImage is not null)
         {

@@ -430,7 +430,7 @@ public partial class MainWindow : Window
             artWidthCm = image.PixelWidth / imageDpiX * 2.54;
             // Height comes from the width and the pixel aspect ratio, so DpiY plays no part on
             // sheets.
-            artHeightCm = artWidthCm * image.PixelHeight / Math.Max(1d, (double)image.PixelWidth);
+            artHeightCm = artWidthCm * image.PixelHeight / Math.Max(1d, image.PixelWidth);
         }
 
         double displayWidth = artWidthCm * pixelsPerCm;

@@ -180,7 +180,7 @@ namespace MiniDTFRip.Engine
                     _ => 0
                 };
 
-                val *= (a * 1.0);
+                val *= a;
                 grayPixels[i] = (byte)Math.Clamp((int)Math.Round(val * 255.0), 0, 255);
             }
 

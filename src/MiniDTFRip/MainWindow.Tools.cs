@@ -1,33 +1,17 @@
 using System;
-using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography;
 using System.Text.Json;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using System.Windows.Input;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using System.Windows.Media.Media3D;
 using App.Text;
 using MiniDTFRip.Engine;
 using MiniDTFRip.Jobs;
-using MiniDTFRip.Models;
-using MiniDTFRip.Services;
-using WpfCursors = System.Windows.Input.Cursors;
 using WpfPoint = System.Windows.Point;
-using WpfSize = System.Windows.Size;
-using WpfRectangle = System.Windows.Shapes.Rectangle;
-using WpfRect = System.Windows.Rect;
-using WpfColor = System.Windows.Media.Color;
-using WpfBitmapSource = System.Windows.Media.Imaging.BitmapSource;
-using WpfTransform = System.Windows.Media.Transform;
-using WpfFormatConvertedBitmap = System.Windows.Media.Imaging.FormatConvertedBitmap;
-using WpfCursor = System.Windows.Input.Cursor;
-using WpfMouseButtonEventArgs = System.Windows.Input.MouseButtonEventArgs;
 
 namespace MiniDTFRip;
 
